@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
 using System.Resources;
 using Aspose.Email;
@@ -10,6 +11,47 @@ namespace TalveVia
 {
     public partial class MainWindow : Form
     {
+        /// <summary>Conversion type from the command line; SetupUI(4) reads it.</summary>
+        internal int selectedConversionType;
+
+        /// <summary>The folder that holds the users' profile folders.</summary>
+        internal string usersFolder;
+
+        public MainWindow()
+        {
+            InitializeComponent();
+            usersFolder = Path.GetDirectoryName(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile));
+        }
+
+        private void MainWindow_Load(object sender, EventArgs e)
+        {
+            SetupUI(3);
+        }
+
+        private void btnStartConversion_Click(object sender, EventArgs e)
+        {
+            SetupUI(4);
+        }
+
+        /// <summary>
+        /// Lists, one node each, the users' folders that this account may open.
+        /// </summary>
+        private void AccessibleUsersAsTree()
+        {
+            treeAccessibleUsers.Nodes.Clear();
+            foreach (string folder in Directory.GetDirectories(usersFolder))
+            {
+                try
+                {
+                    Directory.GetFileSystemEntries(folder);
+                    treeAccessibleUsers.Nodes.Add(Path.GetFileName(folder));
+                }
+                catch (UnauthorizedAccessException)
+                {
+                }
+            }
+        }
+
         #region KnownDelegates
 
         /// <summary>
