@@ -118,6 +118,7 @@ namespace TalveVia
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
         #endregion
