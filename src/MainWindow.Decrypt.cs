@@ -18,19 +18,13 @@ namespace TalveVia
 			// the first IndexOf and stays null.
 			try
 			{
-				string str;
-				byte[] Data;
-				// flag is true when the marker is absent, so the negated test below takes the
-				// Base64 path.
-				bool flag = Enc.IndexOf(StringTable.Get(37026), 0) < 0;
-				if (!flag)
+				if (Enc.IndexOf(StringTable.Get(37026), 0) >= 0)
 				{
 					// Works on a copy so that Enc is reassigned only after the Base64 decode
 					// succeeds. A malformed payload therefore never reaches the caller
 					// half-processed.
-					str = Enc;
 					// Replace removes every occurrence of the marker, not only a leading one.
-					str = str.Replace(StringTable.Get(37026), "");
+					string str = Enc.Replace(StringTable.Get(37026), "");
 					// Drops the last two characters after the marker is removed, so a 10-character
 					// remainder leaves 8 for decoding. A remainder shorter than two characters
 					// throws here, and the catch leaves Enc unchanged.
@@ -38,7 +32,7 @@ namespace TalveVia
 					// Throws FormatException unless the remaining length is a multiple of four and
 					// every character is valid Base64. That exception is caught below, leaving Enc
 					// unchanged.
-					Data = Convert.FromBase64String(str);
+					byte[] Data = Convert.FromBase64String(str);
 					// Encoding.UTF8 substitutes replacement characters for invalid byte sequences
 					// instead of throwing. Bytes that are not UTF-8 still overwrite Enc.
 					Enc = Encoding.UTF8.GetString(Data);
@@ -47,11 +41,9 @@ namespace TalveVia
 				{
 					// If this marker is present but the one tested next is absent, neither
 					// replacement table runs and Enc is returned as it was.
-					flag = Enc.IndexOf(StringTable.Get(37047), 0) < 0;
-					if (!flag)
+					if (Enc.IndexOf(StringTable.Get(37047), 0) >= 0)
 					{
-						flag = Enc.IndexOf(StringTable.Get(37068), 0) < 0;
-						if (!flag)
+						if (Enc.IndexOf(StringTable.Get(37068), 0) >= 0)
 						{
 							// The marker is stripped before any substitution so that it takes no
 							// part in the patterns that follow.
@@ -167,8 +159,7 @@ namespace TalveVia
 						// The test is "> 0", not ">= 0". IndexOf reports the first occurrence, so
 						// a marker whose first occurrence is at position 0 does not trigger these
 						// replacements.
-						flag = Enc.IndexOf(StringTable.Get(32479), 0) > 0;
-						if (flag)
+						if (Enc.IndexOf(StringTable.Get(32479), 0) > 0)
 						{
 							Enc = Enc.Replace(StringTable.Get(38227), StringTable.Get(38224));
 							// Many target strings here match those used in the first table.
