@@ -67,9 +67,7 @@ namespace TalveVia
                 {
                     // Re-enters SetupUI through Invoke so the switch below only ever runs on the
                     // thread that owns tabMain; Invoke blocks the caller until it finishes.
-                    SetupUIDelegate sud = new SetupUIDelegate(SetupUI);
-                    object[] arr = new object[] { status };
-                    this.Invoke(sud, arr);
+                    this.Invoke(new SetupUIDelegate(SetupUI), status);
                 }
                 else
                 {
@@ -116,7 +114,7 @@ namespace TalveVia
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 throw;
             }
