@@ -12,7 +12,7 @@ namespace TalveVia
             this.panelStartConversion = new System.Windows.Forms.Panel();
             this.chkActivationKey = new System.Windows.Forms.CheckBox();
             this.btnStartConversion = new System.Windows.Forms.Button();
-            this.panel1 = new System.Windows.Forms.Panel();
+            this.panelReportErrors = new System.Windows.Forms.Panel();
             this.btnReportErrors = new System.Windows.Forms.Button();
             this.lblAssessKyActInfo = new System.Windows.Forms.Label();
             this.txtSwitchActivationKey = new System.Windows.Forms.TextBox();
@@ -23,7 +23,7 @@ namespace TalveVia
             this.tabMain.SuspendLayout();
             this.tabSelectPage.SuspendLayout();
             this.panelStartConversion.SuspendLayout();
-            this.panel1.SuspendLayout();
+            this.panelReportErrors.SuspendLayout();
             this.SuspendLayout();
             // 
             // tabMain
@@ -38,7 +38,7 @@ namespace TalveVia
             this.tabSelectPage.Controls.Add(this.lblSelectItemInfo);
             this.tabSelectPage.Controls.Add(this.treeAccessibleUsers);
             this.tabSelectPage.Controls.Add(this.panelStartConversion);
-            this.tabSelectPage.Controls.Add(this.panel1);
+            this.tabSelectPage.Controls.Add(this.panelReportErrors);
             this.tabSelectPage.Controls.Add(this.lblAssessKyActInfo);
             this.tabSelectPage.Controls.Add(this.txtSwitchActivationKey);
             this.tabSelectPage.Controls.Add(this.button1);
@@ -86,12 +86,12 @@ namespace TalveVia
             this.btnStartConversion.Text = "Start conversion";
             this.btnStartConversion.Click += new System.EventHandler(this.btnStartConversion_Click);
             // 
-            // panel1
+            // panelReportErrors
             // 
-            this.panel1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.panel1.Controls.Add(this.btnReportErrors);
-            this.panel1.Location = new System.Drawing.Point(284, 290);
-            this.panel1.Size = new System.Drawing.Size(260, 70);
+            this.panelReportErrors.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.panelReportErrors.Controls.Add(this.btnReportErrors);
+            this.panelReportErrors.Location = new System.Drawing.Point(284, 290);
+            this.panelReportErrors.Size = new System.Drawing.Size(260, 70);
             // 
             // btnReportErrors
             // 
@@ -144,7 +144,7 @@ namespace TalveVia
             this.tabSelectPage.PerformLayout();
             this.panelStartConversion.ResumeLayout(false);
             this.panelStartConversion.PerformLayout();
-            this.panel1.ResumeLayout(false);
+            this.panelReportErrors.ResumeLayout(false);
             this.ResumeLayout(false);
         }
 
@@ -156,7 +156,7 @@ namespace TalveVia
         private System.Windows.Forms.Panel panelStartConversion;
         private System.Windows.Forms.CheckBox chkActivationKey;
         private System.Windows.Forms.Button btnStartConversion;
-        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Panel panelReportErrors;
         private System.Windows.Forms.Button btnReportErrors;
         private System.Windows.Forms.Label lblAssessKyActInfo;
         private System.Windows.Forms.TextBox txtSwitchActivationKey;

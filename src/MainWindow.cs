@@ -86,14 +86,14 @@ namespace TalveVia
                             lblAssessKyActInfo.Visible = false;
                             richAssessKeyTextBox.Visible = false;
                             lblreportErProblem.Visible = false;
-                            panel1.Visible = false;
+                            panelReportErrors.Visible = false;
                             btnReportErrors.Visible = false;
                             AccessibleUsersAsTree();
                             break;
 
                         case 4:
                             this.tabMain.TabPages[0].Text = GlobalValues.ResourceProvider.GetStringValue("quickShutdownTab1");
-                            panel1.Visible = true;
+                            panelReportErrors.Visible = true;
                             lblSelectItemInfo.Visible = false;
                             btnStartConversion.Visible = false;
                             btnReportErrors.Visible = true;

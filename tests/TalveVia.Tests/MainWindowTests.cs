@@ -64,7 +64,7 @@ namespace TalveVia.Tests
                     Assert.Equal("Select items", tabs.TabPages[0].Text);
                     Assert.True(Field<Label>(window, "lblSelectItemInfo").Visible);
                     Assert.True(Field<Panel>(window, "panelStartConversion").Visible);
-                    foreach (string hidden in new[] { "txtSwitchActivationKey", "button1", "btnreportErClose", "lblAssessKyActInfo", "richAssessKeyTextBox", "lblreportErProblem", "panel1", "btnReportErrors" })
+                    foreach (string hidden in new[] { "txtSwitchActivationKey", "button1", "btnreportErClose", "lblAssessKyActInfo", "richAssessKeyTextBox", "lblreportErProblem", "panelReportErrors", "btnReportErrors" })
                     {
                         Assert.False(Field<Control>(window, hidden).Visible, hidden);
                     }
@@ -94,7 +94,7 @@ namespace TalveVia.Tests
                 Field<Button>(window, "btnStartConversion").PerformClick();
                 Assert.Equal("Final step", Field<TabControl>(window, "tabMain").TabPages[0].Text);
                 Assert.Equal(caption, Field<Button>(window, "btnReportErrors").Text);
-                Assert.True(Field<Panel>(window, "panel1").Visible);
+                Assert.True(Field<Panel>(window, "panelReportErrors").Visible);
                 Assert.True(Field<Button>(window, "btnReportErrors").Visible);
                 Assert.False(Field<Button>(window, "btnStartConversion").Visible);
                 Assert.False(Field<Label>(window, "lblSelectItemInfo").Visible);
