@@ -61,62 +61,55 @@ namespace TalveVia
         delegate void SetupUIDelegate(int status);
         private void SetupUI(int status)
         {
-            try
+            if (this.tabMain.InvokeRequired)
             {
-                if (this.tabMain.InvokeRequired)
-                {
-                    // Re-enters SetupUI through Invoke so the switch below only ever runs on the
-                    // thread that owns tabMain; Invoke blocks the caller until it finishes.
-                    this.Invoke(new SetupUIDelegate(SetupUI), status);
-                }
-                else
-                {
-                    switch (status)
-                    {
-                        case 3:
-                            this.tabMain.TabPages[0].Text = GlobalValues.ResourceProvider.GetStringValue("treeSelect");
-                            // Removing tabEndPage takes the final step's tab out of the tab
-                            // control, so only the selection tab remains visible.
-                            this.tabMain.TabPages.Remove(tabEndPage);
-                            lblSelectItemInfo.Visible = true;
-                            panelStartConversion.Visible = true;
-                            txtSwitchActivationKey.Visible = false;
-                            button1.Visible = false;
-                            btnreportErClose.Visible = false;
-                            lblAssessKyActInfo.Visible = false;
-                            richAssessKeyTextBox.Visible = false;
-                            lblreportErProblem.Visible = false;
-                            panelReportErrors.Visible = false;
-                            btnReportErrors.Visible = false;
-                            AccessibleUsersAsTree();
-                            break;
-
-                        case 4:
-                            this.tabMain.TabPages[0].Text = GlobalValues.ResourceProvider.GetStringValue("quickShutdownTab1");
-                            panelReportErrors.Visible = true;
-                            lblSelectItemInfo.Visible = false;
-                            btnStartConversion.Visible = false;
-                            btnReportErrors.Visible = true;
-                            btnReportErrors.Text = GlobalValues.ResourceProvider.GetStringValue("quickShutdownTab2");
-                            // For conversion types 22, 23 and 24 only, a ticked activation key
-                            // replaces the caption set just above; every other type keeps the
-                            // quickShutdownTab2 caption.
-                            if (selectedConversionType == 22 || selectedConversionType == 23 || selectedConversionType == 24)
-                            {
-                                if (chkActivationKey.Checked)
-                                {
-                                    // Overrides the caption set above, so this assignment has to
-                                    // stay after it.
-                                    btnReportErrors.Text = GlobalValues.ResourceProvider.GetStringValue("quickShutdownTab3");
-                                }
-                            }
-                            break;
-                    }
-                }
+                // Re-enters SetupUI through Invoke so the switch below only ever runs on the
+                // thread that owns tabMain; Invoke blocks the caller until it finishes.
+                this.Invoke(new SetupUIDelegate(SetupUI), status);
             }
-            catch (Exception)
+            else
             {
-                throw;
+                switch (status)
+                {
+                    case 3:
+                        this.tabMain.TabPages[0].Text = GlobalValues.ResourceProvider.GetStringValue("treeSelect");
+                        // Removing tabEndPage takes the final step's tab out of the tab
+                        // control, so only the selection tab remains visible.
+                        this.tabMain.TabPages.Remove(tabEndPage);
+                        lblSelectItemInfo.Visible = true;
+                        panelStartConversion.Visible = true;
+                        txtSwitchActivationKey.Visible = false;
+                        button1.Visible = false;
+                        btnreportErClose.Visible = false;
+                        lblAssessKyActInfo.Visible = false;
+                        richAssessKeyTextBox.Visible = false;
+                        lblreportErProblem.Visible = false;
+                        panelReportErrors.Visible = false;
+                        btnReportErrors.Visible = false;
+                        AccessibleUsersAsTree();
+                        break;
+
+                    case 4:
+                        this.tabMain.TabPages[0].Text = GlobalValues.ResourceProvider.GetStringValue("quickShutdownTab1");
+                        panelReportErrors.Visible = true;
+                        lblSelectItemInfo.Visible = false;
+                        btnStartConversion.Visible = false;
+                        btnReportErrors.Visible = true;
+                        btnReportErrors.Text = GlobalValues.ResourceProvider.GetStringValue("quickShutdownTab2");
+                        // For conversion types 22, 23 and 24 only, a ticked activation key
+                        // replaces the caption set just above; every other type keeps the
+                        // quickShutdownTab2 caption.
+                        if (selectedConversionType == 22 || selectedConversionType == 23 || selectedConversionType == 24)
+                        {
+                            if (chkActivationKey.Checked)
+                            {
+                                // Overrides the caption set above, so this assignment has to
+                                // stay after it.
+                                btnReportErrors.Text = GlobalValues.ResourceProvider.GetStringValue("quickShutdownTab3");
+                            }
+                        }
+                        break;
+                }
             }
         }
         #endregion
